@@ -445,6 +445,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
         }
     }
     /// <summary>
+    /// What callers create with new BlackAdderFilter(): the runtime makes a BlackAdderFilterClass
+    /// instead, as the CoClass attribute says.
+    /// </summary>
+    [ComImport]
+    [Guid("C305F8C1-06CD-4D98-9CDB-A1E0CED1BDE5")]
+    [CoClass(typeof(BlackAdderFilterClass))]
+    public interface BlackAdderFilter : IBlackAdderFilter, IBlackAdderFilterEvents_Event
+    {
+    }
+    /// <summary>
     /// Coclass wrapper for the native filter; its methods are routed to the native object by the
     /// runtime and have no managed body.
     /// </summary>
@@ -469,6 +479,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [DispId(1610743813)]
         public virtual extern void ResetAfter([In] ResetCriterion ResetCriterion, [In] double newValue);
+
+        public virtual extern event IBlackAdderFilterEvents_OnImageBufferChangedEventHandler OnImageBufferChanged;
+
+        public virtual extern event IBlackAdderFilterEvents_OnImageDataChangedEventHandler OnImageDataChanged;
+
+        public virtual extern event IBlackAdderFilterEvents_OnPatternBufferChangedEventHandler OnPatternBufferChanged;
+
+        public virtual extern event IBlackAdderFilterEvents_OnPatternPixelEventHandler OnPatternPixel;
+
+        public virtual extern event IBlackAdderFilterEvents_OnSpectrumStreamDataChangedEventHandler OnSpectrumStreamDataChanged;
     }
     /// <summary>
     /// Dual interface, so the same methods can be reached through the vtable or through IDispatch
@@ -532,6 +552,25 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
         [DispId(5)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void OnSpectrumStreamDataChanged([In] int readCount, [In] int overrunCount, [In][MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UI2)] ushort[] array);
+    }
+    /// <summary>
+    /// The interface callers subscribe through; the runtime hands a subscription on the native
+    /// object to the event provider that the ComEventInterface attribute names.
+    /// </summary>
+    [ComEventInterface(typeof(IBlackAdderFilterEvents), typeof(IBlackAdderFilterEvents_EventProvider))]
+    [ComVisible(false)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface IBlackAdderFilterEvents_Event
+    {
+        event IBlackAdderFilterEvents_OnImageBufferChangedEventHandler OnImageBufferChanged;
+
+        event IBlackAdderFilterEvents_OnImageDataChangedEventHandler OnImageDataChanged;
+
+        event IBlackAdderFilterEvents_OnPatternBufferChangedEventHandler OnPatternBufferChanged;
+
+        event IBlackAdderFilterEvents_OnPatternPixelEventHandler OnPatternPixel;
+
+        event IBlackAdderFilterEvents_OnSpectrumStreamDataChangedEventHandler OnSpectrumStreamDataChanged;
     }
     /// <summary>
     /// The delegates are not COM-visible; they exist only for managed subscribers, while the native
