@@ -94,14 +94,19 @@ namespace Rendario.Imaging.Tests
         public void ASubscriptionAfterTheLastRemovalLooksThePointUpAgain()
         {
             IBlackAdderFilterEvents_OnImageBufferChangedEventHandler first = ImageBufferHandler("first");
+            IBlackAdderFilterEvents_OnPatternBufferChangedEventHandler other = () => m_Calls.Add("other event");
             Filter.OnImageBufferChanged += first;
+            Filter.OnPatternBufferChanged += other;
             Filter.OnImageBufferChanged -= first;
+            Filter.OnPatternBufferChanged -= other;
             m_Native.RaiseImageBufferChanged();
+            m_Native.RaisePatternBufferChanged();
 
             Filter.OnImageBufferChanged += ImageBufferHandler("second");
             m_Native.RaiseImageBufferChanged();
 
             Assert.Equal(new[] { "second" }, m_Calls);
+            Assert.Equal(2, m_Native.ConnectionPointLookups);
         }
 
         [Fact]

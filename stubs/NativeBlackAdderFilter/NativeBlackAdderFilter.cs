@@ -22,6 +22,11 @@ namespace Rendario.Imaging.Stubs
         /// </summary>
         public uint[] Spectrum { get; private set; } = new uint[0];
 
+        /// <summary>
+        /// How often the connection point has been looked up.
+        /// </summary>
+        public int ConnectionPointLookups { get; private set; }
+
         public ResetCriterion ResetCriterion { get; private set; }
 
         public double ResetValue { get; private set; }
@@ -106,6 +111,7 @@ namespace Rendario.Imaging.Stubs
             {
                 throw new COMException("No connection point for " + riid, unchecked((int)0x80040200));
             }
+            ConnectionPointLookups++;
             IntPtr unknown = Marshal.GetIUnknownForObject(m_ConnectionPoint);
             ppCP = (IConnectionPoint)Marshal.GetTypedObjectForIUnknown(unknown, typeof(ConnectionPointObject));
             Marshal.Release(unknown);
