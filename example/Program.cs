@@ -52,6 +52,7 @@ namespace Rendario.Imaging.Example
             native.RaiseImageBufferChanged();
             native.Release();
             Console.WriteLine("released; all five raised again:");
+            native.RaiseImageBufferChanged();
             native.RaiseImageDataChanged(new Rectangle(), 9, true);
             native.RaisePatternBufferChanged();
             native.RaisePatternPixel(1, new Coordinate(), 9, true);
