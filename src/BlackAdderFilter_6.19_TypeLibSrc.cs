@@ -110,30 +110,10 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
         /// </summary>
         private void Init()
         {
-            IConnectionPoint ppCP = null;
-            System.Guid riid = new System.Guid(new byte[16]
-            {
-                203,
-                254,
-                165,
-                130,
-                246,
-                180,
-                43,
-                72,
-                164,
-                2,
-                134,
-                3,
-                0,
-                72,
-                75,
-                194
-            });
-            ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
+            Guid riid = typeof(IBlackAdderFilterEvents).GUID;
+            ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out m_ConnectionPoint);
             // The connection point and the helper list are set together, so the add methods can
             // assume the list exists whenever the connection point is non-null.
-            m_ConnectionPoint = (IConnectionPoint)ppCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
