@@ -132,16 +132,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 {
                     Init();
                 }
-                IBlackAdderFilterEvents_SinkHelper @object = new IBlackAdderFilterEvents_SinkHelper();
+                IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
                 int pdwCookie = 0;
                 // The cookie from Advise is stored on the helper because Unadvise needs exactly
                 // that value to detach this sink later.
-                m_ConnectionPoint.Advise(@object, out pdwCookie);
-                @object.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
                 // The delegate is assigned after Advise returns; an event raised between the two
                 // calls reaches a helper whose delegate is still null and is ignored.
-                @object.m_OnImageBufferChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(@object);
+                sinkHelper.m_OnImageBufferChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -154,7 +154,7 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
@@ -162,16 +162,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                             // Each sink helper carries exactly one delegate, so a handler is found
                             // by scanning the helpers and comparing only the field for this event;
                             // the other fields of a helper are null.
-                            IBlackAdderFilterEvents_SinkHelper iBlackAdderFilterEvents_SinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[num];
+                            IBlackAdderFilterEvents_SinkHelper sinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Delegate equality is by target and method, so removing a handler
                             // that was added twice drops only the first matching helper; the loop
                             // stops after one match.
-                            if (iBlackAdderFilterEvents_SinkHelper.m_OnImageBufferChangedDelegate != null && iBlackAdderFilterEvents_SinkHelper.m_OnImageBufferChangedDelegate.Equals(handler))
+                            if (sinkHelper.m_OnImageBufferChangedDelegate != null && sinkHelper.m_OnImageBufferChangedDelegate.Equals(handler))
                             {
                                 // The helper leaves the list before Unadvise, so the list and the
                                 // connection point are updated together while the lock is held.
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(iBlackAdderFilterEvents_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 // Count was taken before RemoveAt, so a value of one means the
                                 // last helper for any event has just gone; the connection point is
                                 // then released and both fields are nulled so the next add starts
@@ -184,10 +184,10 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                                 }
                                 break;
                             }
-                            num++;
+                            index++;
                             // A handler that was never added matches nothing and the method
                             // returns without touching the connection point.
-                            if (num >= count)
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -205,12 +205,12 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 {
                     Init();
                 }
-                IBlackAdderFilterEvents_SinkHelper @object = new IBlackAdderFilterEvents_SinkHelper();
+                IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
                 int pdwCookie = 0;
-                m_ConnectionPoint.Advise(@object, out pdwCookie);
-                @object.m_dwCookie = pdwCookie;
-                @object.m_OnImageDataChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(@object);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnImageDataChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -221,16 +221,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IBlackAdderFilterEvents_SinkHelper iBlackAdderFilterEvents_SinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (iBlackAdderFilterEvents_SinkHelper.m_OnImageDataChangedDelegate != null && iBlackAdderFilterEvents_SinkHelper.m_OnImageDataChangedDelegate.Equals(handler))
+                            IBlackAdderFilterEvents_SinkHelper sinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnImageDataChangedDelegate != null && sinkHelper.m_OnImageDataChangedDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(iBlackAdderFilterEvents_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -239,8 +239,8 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                                 }
                                 break;
                             }
-                            num++;
-                            if (num >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -258,12 +258,12 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 {
                     Init();
                 }
-                IBlackAdderFilterEvents_SinkHelper @object = new IBlackAdderFilterEvents_SinkHelper();
+                IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
                 int pdwCookie = 0;
-                m_ConnectionPoint.Advise(@object, out pdwCookie);
-                @object.m_dwCookie = pdwCookie;
-                @object.m_OnPatternBufferChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(@object);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnPatternBufferChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -274,16 +274,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IBlackAdderFilterEvents_SinkHelper iBlackAdderFilterEvents_SinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (iBlackAdderFilterEvents_SinkHelper.m_OnPatternBufferChangedDelegate != null && iBlackAdderFilterEvents_SinkHelper.m_OnPatternBufferChangedDelegate.Equals(handler))
+                            IBlackAdderFilterEvents_SinkHelper sinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnPatternBufferChangedDelegate != null && sinkHelper.m_OnPatternBufferChangedDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(iBlackAdderFilterEvents_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -292,8 +292,8 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                                 }
                                 break;
                             }
-                            num++;
-                            if (num >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -311,12 +311,12 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 {
                     Init();
                 }
-                IBlackAdderFilterEvents_SinkHelper @object = new IBlackAdderFilterEvents_SinkHelper();
+                IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
                 int pdwCookie = 0;
-                m_ConnectionPoint.Advise(@object, out pdwCookie);
-                @object.m_dwCookie = pdwCookie;
-                @object.m_OnPatternPixelDelegate = handler;
-                m_aEventSinkHelpers.Add(@object);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnPatternPixelDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -327,16 +327,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IBlackAdderFilterEvents_SinkHelper iBlackAdderFilterEvents_SinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (iBlackAdderFilterEvents_SinkHelper.m_OnPatternPixelDelegate != null && iBlackAdderFilterEvents_SinkHelper.m_OnPatternPixelDelegate.Equals(handler))
+                            IBlackAdderFilterEvents_SinkHelper sinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnPatternPixelDelegate != null && sinkHelper.m_OnPatternPixelDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(iBlackAdderFilterEvents_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -345,8 +345,8 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                                 }
                                 break;
                             }
-                            num++;
-                            if (num >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
@@ -364,12 +364,12 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 {
                     Init();
                 }
-                IBlackAdderFilterEvents_SinkHelper @object = new IBlackAdderFilterEvents_SinkHelper();
+                IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
                 int pdwCookie = 0;
-                m_ConnectionPoint.Advise(@object, out pdwCookie);
-                @object.m_dwCookie = pdwCookie;
-                @object.m_OnSpectrumStreamDataChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(@object);
+                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+                sinkHelper.m_dwCookie = pdwCookie;
+                sinkHelper.m_OnSpectrumStreamDataChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -380,16 +380,16 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                 if (m_aEventSinkHelpers != null)
                 {
                     int count = m_aEventSinkHelpers.Count;
-                    int num = 0;
+                    int index = 0;
                     if (0 < count)
                     {
                         while (true)
                         {
-                            IBlackAdderFilterEvents_SinkHelper iBlackAdderFilterEvents_SinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[num];
-                            if (iBlackAdderFilterEvents_SinkHelper.m_OnSpectrumStreamDataChangedDelegate != null && iBlackAdderFilterEvents_SinkHelper.m_OnSpectrumStreamDataChangedDelegate.Equals(handler))
+                            IBlackAdderFilterEvents_SinkHelper sinkHelper = (IBlackAdderFilterEvents_SinkHelper)m_aEventSinkHelpers[index];
+                            if (sinkHelper.m_OnSpectrumStreamDataChangedDelegate != null && sinkHelper.m_OnSpectrumStreamDataChangedDelegate.Equals(handler))
                             {
-                                m_aEventSinkHelpers.RemoveAt(num);
-                                m_ConnectionPoint.Unadvise(iBlackAdderFilterEvents_SinkHelper.m_dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
+                                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
                                     Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -398,8 +398,8 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                                 }
                                 break;
                             }
-                            num++;
-                            if (num >= count)
+                            index++;
+                            if (index >= count)
                             {
                                 break;
                             }
