@@ -133,11 +133,9 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                     Init();
                 }
                 IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
-                int pdwCookie = 0;
                 // The cookie from Advise is stored on the helper because Unadvise needs exactly
                 // that value to detach this sink later.
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // The delegate is assigned after Advise returns; an event raised between the two
                 // calls reaches a helper whose delegate is still null and is ignored.
                 sinkHelper.m_OnImageBufferChangedDelegate = handler;
@@ -206,9 +204,7 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                     Init();
                 }
                 IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnImageDataChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -259,9 +255,7 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                     Init();
                 }
                 IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnPatternBufferChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -312,9 +306,7 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                     Init();
                 }
                 IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnPatternPixelDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -365,9 +357,7 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
                     Init();
                 }
                 IBlackAdderFilterEvents_SinkHelper sinkHelper = new IBlackAdderFilterEvents_SinkHelper();
-                int pdwCookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
-                sinkHelper.m_dwCookie = pdwCookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSpectrumStreamDataChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
