@@ -111,9 +111,9 @@ namespace Rendario.Imaging.gen.BlackAdderFilter
         private void Init()
         {
             Guid riid = typeof(IBlackAdderFilterEvents).GUID;
-            ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out m_ConnectionPoint);
             // The connection point and the helper list are set together, so the add methods can
             // assume the list exists whenever the connection point is non-null.
+            ((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
